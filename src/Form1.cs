@@ -490,7 +490,7 @@ namespace PLC_Programmer
                 getByte(sensor15.RefPress, 10),  //Sensor 15 Position/Serial/PSI
 
                 ALARM_ACTION_TIME, TH_HIGH_PRESS, TH_LOW_PRESS, TH_TEMP_CON,                           //Various Thresholds
-                TIRE_COUNT, ALARM_WARN_DELTA, 0, 0, 0, 0, 0, 0, 0, 0, CAW_DELTA_THRESH, 255, 255, //16 Tire, delta, cross axle threshold
+                TIRE_COUNT, ALARM_WARN_DELTA, 0, 0, 0, 0, 0, 0, 0, 0, CAW_DELTA_THRESH, //16 Tire, delta, cross axle threshold
                 255, 255, 255, 255, 255, 255, 255, 255, 
                 DATA_TIMER, ALARM_TIMER, 255, 255, CAN_BAUD, 255, 255, 255
             };
@@ -506,7 +506,7 @@ namespace PLC_Programmer
             System.Console.WriteLine("Checksum: " + checksum.ToString());
             byte[] configSum = { checksum, 3 };
 
-            // The frame is the STX, then the 118 payload bytes, then the checksum, then 3, for 121
+            // The frame is the STX, then the 116 payload bytes, then the checksum, then 3, for 119
             // bytes in all.
             byte[] fullConfigRef = new byte[1 + configSensors.Length + configSum.Length];
             System.Array.Copy(STX, 0, fullConfigRef, 0, 1);
