@@ -1322,7 +1322,7 @@ namespace PLC_Programmer
             {
                 try
                 {
-                    timer1.Interval = (Convert.ToInt32(RefreshInterval.Text + 1.ToString()) * 1000);
+                    timer1.Interval = (Convert.ToInt32(RefreshInterval.Text) + 1) * 1000;
                     timer1.Enabled = true;
                     // The tabs stay disabled while the timer runs, so tab commands do not
                     // interleave with the periodic reads.
