@@ -13,45 +13,61 @@ using Xunit;
 namespace PLC_Programmer.Tests
 {
     /// <summary>
-    /// Runs Form1 on its own STA thread, as Program.Main does, against a fresh receiver stand-in on
-    /// /dev/ttyUSB9, and closes each message box it shows, keeping the text.
+    /// Shows Form1 on the one STA thread that runs Application.Run for the whole test run (Mono's
+    /// WindowsFormsSynchronizationContext stays bound to the first UI thread), against a fresh
+    /// receiver stand-in on /dev/ttyUSB9, and closes each message box it shows, keeping the text.
     /// </summary>
     public sealed class App : IDisposable
     {
         public const string Port = "/dev/ttyUSB9";
         const string ReceiverEnd = "/tmp/receiver-test";
         const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        static readonly Control Host = StartUiThread();
         readonly Process socat, receiver;
-        readonly Thread thread;
         public Form1 Form;
-        public readonly List<string> Messages = new List<string>();
+        public static readonly List<string> Messages = new List<string>();
 
         public App(string serial = "C0FFEE", string version = "2.0.1")
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
+            File.Delete(Port);
+            File.Delete(ReceiverEnd);
             socat = Process.Start("socat", $"pty,raw,echo=0,link={Port} pty,raw,echo=0,link={ReceiverEnd}");
             WaitFor(() => File.Exists(Port) && File.Exists(ReceiverEnd));
             receiver = Process.Start(new ProcessStartInfo("mono", $"Receiver.exe {ReceiverEnd} {serial} {version}") { UseShellExecute = false });
-            var ready = new ManualResetEventSlim();
-            thread = new Thread(() =>
+            lock (Messages) Messages.Clear();
+            Host.Invoke((Action)(() =>
             {
                 Form = new Form1();
+                Form.Show();
+            }));
+        }
+
+        static Control StartUiThread()
+        {
+            Control host = null;
+            var ready = new ManualResetEventSlim();
+            var thread = new Thread(() =>
+            {
+                host = new Control();
+                host.CreateControl();
                 var closer = new System.Windows.Forms.Timer { Interval = 50 };
                 closer.Tick += (s, e) =>
                 {
-                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => f != Form).ToList())
+                    foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1)).ToList())
                     {
                         lock (Messages) Messages.Add((string)box.GetType().GetField("msgbox_text", Private)?.GetValue(box) ?? box.Text);
                         box.Close();
                     }
                 };
                 closer.Start();
-                Form.Shown += (s, e) => ready.Set();
-                Application.Run(Form);
-            });
+                ready.Set();
+                Application.Run();
+            }) { IsBackground = true };
             thread.SetApartmentState(ApartmentState.STA);
             thread.Start();
-            Assert.True(ready.Wait(TimeSpan.FromSeconds(30)), "Form1 did not open");
+            ready.Wait();
+            return host;
         }
 
         public T Get<T>(string field) => (T)typeof(Form1).GetField(field, Private).GetValue(Form);
@@ -122,7 +138,6 @@ namespace PLC_Programmer.Tests
                     Get<System.IO.Ports.SerialPort>("serialPort1").Close();
                     Form.Close();
                 });
-                thread.Join();
             }
             foreach (Process process in new[] { receiver, socat })
             {

@@ -17,14 +17,14 @@ namespace PLC_Programmer.Tests
                 Assert.False(app.Ui(() => app.Get<TabControl>("tabControl1").Enabled));
                 Assert.Equal(2000, app.Ui(() => app.Get<Timer>("timer1").Interval));
 
-                int shown = app.Messages.Count;
+                int shown = App.Messages.Count;
                 app.Ui(() =>
                 {
                     app.Get<Form1.Sensor>("sensor3").CurrentPressure = 0;
                     app.Get<TextBox>("sensor3Info").Text = "";
                     app.Get<DataGridView>("SensorGridView1").DataSource = null;
                 });
-                app.WaitFor(() => app.Messages.Count > shown);
+                app.WaitFor(() => App.Messages.Count > shown);
                 app.WaitFor(() => app.Ui(() => app.Get<DataGridView>("SensorGridView1").Rows.Count) == 16);
                 Assert.Equal("03\tFF\t000000\t255\t255\t0\t255", app.Text("sensor3Info"));
 

@@ -36,7 +36,7 @@ namespace PLC_Programmer.Tests
             using (var app = new App("ABC123", "3.2.1"))
             {
                 app.Activate();
-                Assert.Contains("Success!", app.Messages);
+                Assert.Contains("Success!", App.Messages);
                 Assert.Equal("SN: ABC123", app.Text("SerialLbl"));
                 Assert.Equal("FW: 3.2.1", app.Text("VersionLbl"));
                 Assert.Equal("Amb RF: 20", app.Text("AmbRFLbl"));
