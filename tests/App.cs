@@ -21,7 +21,7 @@ namespace PLC_Programmer.Tests
     {
         public const string Port = "/dev/ttyUSB9";
         const string ReceiverEnd = "/tmp/receiver-test";
-        const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+        const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         static readonly Control Host = StartUiThread();
         readonly Process socat, receiver;
         public Form1 Form;
@@ -56,7 +56,7 @@ namespace PLC_Programmer.Tests
                 {
                     foreach (Form box in Application.OpenForms.Cast<Form>().Where(f => !(f is Form1)).ToList())
                     {
-                        lock (Messages) Messages.Add((string)box.GetType().GetField("msgbox_text", Private)?.GetValue(box) ?? box.Text);
+                        lock (Messages) Messages.Add((string)box.GetType().GetField("msgbox_text", Members)?.GetValue(box) ?? box.Text);
                         box.Close();
                     }
                 };
@@ -70,7 +70,7 @@ namespace PLC_Programmer.Tests
             return host;
         }
 
-        public T Get<T>(string field) => (T)typeof(Form1).GetField(field, Private).GetValue(Form);
+        public T Get<T>(string field) => (T)typeof(Form1).GetField(field, Members).GetValue(Form);
         public T Ui<T>(Func<T> f) => (T)Form.Invoke(f);
         public void Ui(Action a) => Form.Invoke(a);
         public string Text(string control) => Ui(() => Get<Control>(control).Text);
@@ -86,7 +86,7 @@ namespace PLC_Programmer.Tests
         {
             int seen;
             lock (Messages) seen = Messages.Count;
-            Ui(() => typeof(Form1).GetMethod(handler, Private).Invoke(Form, new object[] { Form, EventArgs.Empty }));
+            Ui(() => typeof(Form1).GetMethod(handler, Members).Invoke(Form, new object[] { Form, EventArgs.Empty }));
             Func<bool> done = () =>
             {
                 List<string> shown;

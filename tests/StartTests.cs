@@ -44,5 +44,45 @@ namespace PLC_Programmer.Tests
                 Assert.True(app.Ui(() => app.Get<Panel>("panel2").Enabled));
             }
         }
+    
+
+        [Fact]
+        public void GetDataFillsTheFormFromTheReceiver()
+        {
+            using (var app = new App("D47A00", "1.2.3"))
+            {
+                app.Ui(() => app.Get<ListBox>("ComPortBox").SelectedItem = App.Port);
+                app.Click("OpenPort_Click");
+                string[] boxes = { "TractorTime", "TractorHigh", "TractorLow", "TempBox", "CrossAxleBox", "DataTimerTxt", "AlarmTimerTxt", "sensor0Info", "sensor15Info" };
+                app.Ui(() =>
+                {
+                    foreach (string box in boxes) app.Get<TextBox>(box).Text = "";
+                    app.Get<RadioButton>("Five00BaudBtn").Checked = app.Get<RadioButton>("Thirty2TireBtn").Checked = true;
+                });
+                app.Click("TractorGetSettings_ClickAsync", "Success!");
+                Assert.Equal(new[] { "15", "25", "25", "93", "20", "255", "255", "00\tFF\t000000\t255\t255\t0\t255", "15\tFF\t000000\t255\t255\t0\t255" }, boxes.Select(app.Text));
+                Assert.Equal(new[] { "SN: D47A00", "FW: 1.2.3", "Amb RF: 20" }, new[] { "SerialLbl", "VersionLbl", "AmbRFLbl" }.Select(app.Text));
+                Assert.True(app.Checked("Two50BaudBtn") && app.Checked("SixteenTireBtn"));
+            }
+        }
+
+        [Fact]
+        public void AdvancedTabShowsTheGridFlagsAndFramesSent()
+        {
+            using (var app = new App())
+            {
+                app.Activate();
+                var grid = app.Ui(() => app.Get<DataGridView>("SensorGridView1").Rows.Cast<DataGridViewRow>().Select(r => string.Join(" ", r.Cells.Cast<DataGridViewCell>().Select(c => c.Value))).ToArray());
+                Assert.Equal(Enumerable.Range(0, 16).Select(i => i.ToString("D2") + " FF 000000 255 15 255 0 255"), grid);
+                Assert.Equal("Flag 1: FF", app.Text("Flag1Lbl"));
+                Assert.Equal("Flag 2: FF", app.Text("Flag2Lbl"));
+
+                app.Click("TractorUpdateSettings_Click", "Success!");
+                string frame = app.Text("diagnosticTextBox").Trim().Split(new[] { " - " }, StringSplitOptions.None).Last();
+                Assert.StartsWith("02-72-00-80-20-00-FF-00-00-00-FF", frame);
+                Assert.Equal(119, frame.Split('-').Length);
+                Assert.EndsWith("-03", frame);
+            }
+        }
     }
 }
