@@ -6,6 +6,7 @@ set -e
 root=$(cd "$(dirname "$0")/.." && pwd)
 [ -f "$root/stubs/ptyioctl.so" ] || gcc -shared -fPIC -o "$root/stubs/ptyioctl.so" "$root/stubs/ptyioctl.c" -ldl
 dotnet build "$root/PLC_Programmer.slnx" -v q -nologo
+rm -f /dev/ttyUSB0 /tmp/receiver-end
 socat pty,raw,echo=0,link=/dev/ttyUSB0 pty,raw,echo=0,link=/tmp/receiver-end &
 socat_pid=$!
 while [ ! -e /tmp/receiver-end ]; do sleep 0.1; done

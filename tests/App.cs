@@ -131,19 +131,15 @@ namespace PLC_Programmer.Tests
 
         public void Dispose()
         {
-            if (Form != null)
+            Ui(() =>
             {
-                Ui(() =>
-                {
-                    Get<System.IO.Ports.SerialPort>("serialPort1").Close();
-                    Form.Close();
-                });
-            }
-            foreach (Process process in new[] { receiver, socat })
-            {
-                process.Kill();
-                process.WaitForExit();
-            }
+                Get<System.IO.Ports.SerialPort>("serialPort1").Close();
+                Form.Close();
+            });
+            // SIGTERM lets socat remove its links.
+            Process.Start("kill", $"{receiver.Id} {socat.Id}").WaitForExit();
+            receiver.WaitForExit();
+            socat.WaitForExit();
         }
     }
 }

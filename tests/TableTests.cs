@@ -6,7 +6,7 @@ namespace PLC_Programmer.Tests
 {
     public class TableTests
     {
-        static string[] Column(App app, int field) => Enumerable.Range(0, 16).Select(i => app.Text("sensor" + i + "Info").Split('\t')[field]).ToArray();
+        static string[] Column(App app, int field) => app.Rows().Select(row => row.Split('\t')[field]).ToArray();
 
         static string[] Positions(string layout) => layout.Split(' ').Concat(Enumerable.Repeat("FF", 16 - layout.Split(' ').Length)).ToArray();
 
@@ -67,7 +67,7 @@ namespace PLC_Programmer.Tests
                 Assert.Equal("30", app.Text("TractorTime"));
 
                 app.Click("ClearButton250_Click", "Success!");
-                Assert.Equal(Enumerable.Range(0, 16).Select(i => i.ToString("D2") + "\tFF\t000000\t255\t255\t0\t255"), Enumerable.Range(0, 16).Select(i => app.Text("sensor" + i + "Info")));
+                Assert.Equal(Enumerable.Range(0, 16).Select(i => i.ToString("D2") + "\tFF\t000000\t255\t255\t0\t255"), app.Rows());
                 Assert.Equal(new[] { "15", "25", "25", "93", "20", "255", "255", "0" }, new[] { "TractorTime", "TractorHigh", "TractorLow", "TempBox", "CrossAxleBox", "DataTimerTxt", "AlarmTimerTxt", "PercentDeltaBox" }.Select(app.Text));
             }
         }
