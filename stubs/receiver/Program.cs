@@ -109,6 +109,7 @@ namespace Receiver
             if (command == 0x83 && sub == 0x20)
             {
                 // Sixteen 10-byte records, then seven bytes with the ambient RF level at the fourth.
+                // A present sensor reports its reference pressure and a simulated RF level.
                 byte[] data = new byte[167];
                 for (int j = 0; j < 16; j++)
                 {
