@@ -1182,6 +1182,7 @@ namespace PLC_Programmer
                     SNcalc = i.ToString();
                 }
                 Sensor temp = SensorLookup("60" + SNcalc);
+                temp.InfoBox = GetTextBox("60" + SNcalc);
                 temp.CurrentPressure = Convert.ToInt32(CurrentPress);
                 temp.RF = Convert.ToInt32(RFInt);
                 temp.Time = Convert.ToInt32(Time);

@@ -20,13 +20,14 @@ namespace PLC_Programmer.Tests
     public sealed class App : IDisposable
     {
         public const string Port = "/dev/ttyUSB9";
-        const string ReceiverEnd = "/tmp/receiver-test";
+        public const string ReceiverEnd = "/tmp/receiver-test";
         const BindingFlags Members = BindingFlags.Public | BindingFlags.NonPublic | BindingFlags.Instance;
         static readonly Control Host = StartUiThread();
         readonly Process socat, receiver;
         public Form1 Form;
         public static readonly List<string> Messages = new List<string>();
 
+        /// <summary>A null serial leaves the receiver end of the pair to the test.</summary>
         public App(string serial = "C0FFEE", string version = "2.0.1")
         {
             Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
@@ -34,7 +35,7 @@ namespace PLC_Programmer.Tests
             File.Delete(ReceiverEnd);
             socat = Process.Start("socat", $"pty,raw,echo=0,link={Port} pty,raw,echo=0,link={ReceiverEnd}");
             WaitFor(() => File.Exists(Port) && File.Exists(ReceiverEnd));
-            receiver = Process.Start(new ProcessStartInfo("mono", $"Receiver.exe {ReceiverEnd} {serial} {version}") { UseShellExecute = false });
+            if (serial != null) receiver = Process.Start(new ProcessStartInfo("mono", $"Receiver.exe {ReceiverEnd} {serial} {version}") { UseShellExecute = false });
             lock (Messages) Messages.Clear();
             Host.Invoke((Action)(() =>
             {
@@ -137,8 +138,8 @@ namespace PLC_Programmer.Tests
                 Form.Close();
             });
             // SIGTERM lets socat remove its links.
-            Process.Start("kill", $"{receiver.Id} {socat.Id}").WaitForExit();
-            receiver.WaitForExit();
+            Process.Start("kill", $"{receiver?.Id} {socat.Id}").WaitForExit();
+            receiver?.WaitForExit();
             socat.WaitForExit();
         }
     }

@@ -2,6 +2,7 @@ using System;
 using System.IO;
 using System.IO.Ports;
 using System.Linq;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -42,6 +43,31 @@ namespace PLC_Programmer.Tests
                 Assert.Equal("Amb RF: 20", app.Text("AmbRFLbl"));
                 Assert.Equal(Enumerable.Range(0, 16).Select(i => i.ToString("D2") + "\tFF\t000000\t255\t255\t0\t255"), app.Rows());
                 Assert.True(app.Ui(() => app.Get<Panel>("panel2").Enabled));
+            }
+        }
+
+        [Fact]
+        public void LiveDataFillsTheRowsWhenTheConfigReplyIsMissing()
+        {
+            using (var app = new App(null))
+            {
+                // A receiver that answers only the live data request: slot i reads 100 + i.
+                var device = new FileStream(App.ReceiverEnd, FileMode.Open, FileAccess.ReadWrite, FileShare.ReadWrite, 1);
+                byte[] live = new byte[175];
+                for (int i = 0; i < 16; i++) live[i * 10 + 10] = (byte)(100 + i);
+                new Thread(() =>
+                {
+                    var request = new byte[8];
+                    using (device)
+                    {
+                        try { while (device.Read(request, 0, 8) > 0) if (request[3] == 131) device.Write(live, 0, live.Length); }
+                        catch (IOException) { }
+                    }
+                }) { IsBackground = true }.Start();
+                app.Ui(() => app.Get<ListBox>("ComPortBox").SelectedItem = App.Port);
+                app.Click("OpenPort_Click");
+                app.Click("UnitBtn_Click", "Failed!");
+                Assert.Equal(Enumerable.Range(0, 16).Select(i => i.ToString("D2") + "\tFF\tFFFFFF\t0\t" + (100 + i) + "\t0\t0"), app.Rows());
             }
         }
     
