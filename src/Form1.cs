@@ -691,19 +691,19 @@ namespace PLC_Programmer
                 int axle = Convert.ToInt32(TractorAxleNum.Text);
                 int pressure = Convert.ToInt32(TractorAxleRefPress.Text);
                 int count = 0;
+                bool check = true;
+                if(axle > 15)
+                {
+                    System.Windows.MessageBox.Show("Check Axle (0-15)");
+                    check = false;
+                }
+                if(pressure > 255)
+                {
+                    System.Windows.MessageBox.Show("Check Pressure (0-255)");
+                    check = false;
+                }
                 foreach(var entry in sensors)
                 {
-                    bool check = true;
-                    if(axle > 15)
-                    {
-                        System.Windows.MessageBox.Show("Check Axle (0-15)");
-                        check = false;
-                    }
-                    if(pressure > 255)
-                    {
-                        System.Windows.MessageBox.Show("Check Pressure (0-255)");
-                        check = false;
-                    }
                     if (check)
                     {
                         // Positions of "FF" give axle 15, so "this and higher" also changes empty
@@ -861,6 +861,7 @@ namespace PLC_Programmer
                         {
                             Console.WriteLine("SerialPort Timeout GetSN/Everything");
                             await ClearBuffersAsync();
+                            return;
                         }
 
                         // The serial number is six ASCII characters at offset 6 of the 14-byte
@@ -893,6 +894,7 @@ namespace PLC_Programmer
                         {
                             Console.WriteLine("SerialPort Timeout GetVersion/Everything");
                             await ClearBuffersAsync();
+                            return;
                         }
                         // The firmware version is five ASCII characters at offset 9 of the 16-byte
                         // reply.
@@ -924,8 +926,10 @@ namespace PLC_Programmer
 
                     try
                     {
-                        serialPort1.Read(dataRead, 0, 175);
-                        await ParseDataAsync(dataRead);
+                        if (serialPort1.Read(dataRead, 0, 175) == 175)
+                        {
+                            await ParseDataAsync(dataRead);
+                        }
                     }
                     catch (TimeoutException)
                     {
@@ -1343,7 +1347,7 @@ namespace PLC_Programmer
             }
         }
 
-        private void SetPositions_Click(object sender, EventArgs e)
+        private async void SetPositions_Click(object sender, EventArgs e)
         {
             this.Enabled = false;
             // The first hex digit of a position is its axle, and unused slots get FF. For example,
@@ -1422,7 +1426,7 @@ namespace PLC_Programmer
                 sensor14.Position = "FF";
                 sensor15.Position = "FF";
             }
-            UpdateUnitAsync();
+            await UpdateUnitAsync();
             this.Enabled = true;
         }
 
