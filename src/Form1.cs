@@ -1497,7 +1497,7 @@ namespace PLC_Programmer
             // Substring(4) drops the "SN: " prefix of SerialLbl. Before any serial is read, the
             // file name ends in "_.json".
             string fileName = System.DateTime.Now.ToString("yyyy-MM-dd") + "_" + SerialLbl.Text.Substring(4) + ".json";
-            System.IO.File.WriteAllText(Directory.GetCurrentDirectory() + @"\" + fileName, json);
+            System.IO.File.WriteAllText(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, fileName), json);
             System.Windows.MessageBox.Show("Saved successfully!");
 
             PopulateComboBoxWithJsonFiles();

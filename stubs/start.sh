@@ -14,4 +14,4 @@ mono "$root/stubs/receiver/bin/Debug/net48/Receiver.exe" /tmp/receiver-end "$@" 
 receiver_pid=$!
 trap 'kill $receiver_pid $socat_pid 2>/dev/null' EXIT
 cd "$root/src/bin/Debug/net48"
-LD_PRELOAD="$root/stubs/ptyioctl.so" MONO_IOMAP=all mono PLC_Programmer.exe
+LD_PRELOAD="$root/stubs/ptyioctl.so" mono PLC_Programmer.exe

@@ -30,7 +30,6 @@ namespace PLC_Programmer.Tests
         /// <summary>A null serial leaves the receiver end of the pair to the test.</summary>
         public App(string serial = "C0FFEE", string version = "2.0.1")
         {
-            Environment.CurrentDirectory = AppDomain.CurrentDomain.BaseDirectory;
             File.Delete(Port);
             File.Delete(ReceiverEnd);
             socat = Process.Start("socat", $"pty,raw,echo=0,link={Port} pty,raw,echo=0,link={ReceiverEnd}");
