@@ -1002,21 +1002,18 @@ namespace PLC_Programmer
                 Flag1Lbl.Text = "Flag 1: " + BitConverter.ToString(config, 88, 1);
                 Flag2Lbl.Text = "Flag 2: " + BitConverter.ToString(config, 111, 1); 
                 
-                RadioButton SixteenTireBtn = this.SixteenTireBtn;
-                RadioButton thirty2Btn = this.Thirty2TireBtn;
-                TractorTime.Text = Convert.ToInt32(config[84]).ToString();
-                TempBox.Text = Convert.ToInt32(config[87]).ToString();
-                TractorHigh.Text = Convert.ToInt32(Convert.ToInt32(config[85]) * 1.5625).ToString();
-                DataTimerTxt.Text = Convert.ToInt32(config[107]).ToString();
-                AlarmTimerTxt.Text = Convert.ToInt32(config[108]).ToString();
-                CrossAxleBox.Text = Convert.ToInt32(Convert.ToInt32(config[98]) * 1.5625).ToString();
-                byte tempNumber = config[89];
-                byte high = (byte)(tempNumber >> 4);
-                byte low = (byte)(tempNumber & 0xF);
-                PercentDeltaBox.Text = (Convert.ToInt32(high) * 2).ToString();
-                TimeDeltaBox.SelectedIndex = Convert.ToInt32(low);
+                TractorTime.Text = config[84].ToString();
+                TempBox.Text = config[87].ToString();
+                TractorHigh.Text = Convert.ToInt32(config[85] * 1.5625).ToString();
+                DataTimerTxt.Text = config[107].ToString();
+                AlarmTimerTxt.Text = config[108].ToString();
+                CrossAxleBox.Text = Convert.ToInt32(config[98] * 1.5625).ToString();
+                byte high = (byte)(config[89] >> 4);
+                byte low = (byte)(config[89] & 0xF);
+                PercentDeltaBox.Text = (high * 2).ToString();
+                TimeDeltaBox.SelectedIndex = low;
 
-                int val = Convert.ToInt32(config[86]);
+                int val = config[86];
 
                 // The CAN_BAUD values 255 and 183 differ exactly in 0x08 and 0x40, which are the
                 // two bits tested here. Both set maps to 250K and both clear maps to 500K. A mixed
@@ -1035,20 +1032,20 @@ namespace PLC_Programmer
                 if (val >= 127)
                 {
                     TractorSlightLow.Checked = false;
-                    val = Convert.ToInt32((Convert.ToInt32(val) - 0x80) * 1.5625);
+                    val = Convert.ToInt32((val - 0x80) * 1.5625);
                     TractorLow.Text = val.ToString();
                 }
                 else if (val < 127)
                 {
                     TractorSlightLow.Checked = true;
-                    val = Convert.ToInt32(Convert.ToInt32(val) * 1.5625);
+                    val = Convert.ToInt32(val * 1.5625);
                     TractorLow.Text = val.ToString();
                 }
                 // The TIRE_COUNT values 255 and 251 differ only in 0x04, which GetBit(..., 3)
                 // tests. A clear bit selects 32 tires.
                 if (GetBit(config[88], 3) == 0)
                 {
-                    thirty2Btn.Checked = true;
+                    Thirty2TireBtn.Checked = true;
                 }
                 else if (GetBit(config[88], 3) != 0)
                 {
