@@ -59,12 +59,11 @@ namespace PLC_Programmer
             private int _time;
             public int Time { get { lock (_lock) return _time; } set { lock (_lock) _time = value; } }
 
-            public Sensor(bool _checked, string slot, string position, string serial, string refPress, TextBox infobox, int refPressureBase, int currentPressure, int rf, int time)
+            public Sensor(bool isChecked, string slot, string position, string serial, string refPress, TextBox infobox, int refPressureBase, int currentPressure, int rf, int time)
             {
                 lock (_lock)
                 {
-                    // The parameter shadows the field, so this. is needed here.
-                    this._checked = _checked;
+                    _checked = isChecked;
                     _slot = slot;
                     _position = position;
                     _serial = serial;
@@ -502,7 +501,6 @@ namespace PLC_Programmer
             {
                 checksum += b;
             }
-            checksum = Convert.ToByte(checksum);
             System.Console.WriteLine("Checksum: " + checksum.ToString());
             byte[] configSum = { checksum, 3 };
 
@@ -708,12 +706,12 @@ namespace PLC_Programmer
                     {
                         // Positions of "FF" give axle 15, so "this and higher" also changes empty
                         // slots.
-                        if (TractorAxleOnly.Checked && entry.Value.Axle == Convert.ToInt32(TractorAxleNum.Text))
+                        if (TractorAxleOnly.Checked && entry.Value.Axle == axle)
                         {
                             entry.Value.RefPress = TractorAxleRefPress.Text;
                             count++;
                         }
-                        else if (TractorMinAxle.Checked && entry.Value.Axle >= Convert.ToInt32(TractorAxleNum.Text))
+                        else if (TractorMinAxle.Checked && entry.Value.Axle >= axle)
                         {
                             entry.Value.RefPress = TractorAxleRefPress.Text;
                             count++;
@@ -768,8 +766,8 @@ namespace PLC_Programmer
                         Console.WriteLine("Claimed by: {0}", Claimer);
                         // 0xA4 is the sum 3 + 0 + 129 + 32, and adding unit completes the
                         // checksum. Unit stays in 0-9, so Convert.ToByte cannot overflow.
-                        byte normalChecksum = Convert.ToByte(0xA4 + unit);
-                        byte[] getSettings = { 2, 3, 0, 129, 32, unit, normalChecksum, 3 };
+                        byte checksum = Convert.ToByte(0xA4 + unit);
+                        byte[] getSettings = { 2, 3, 0, 129, 32, unit, checksum, 3 };
                         await ClearBuffersAsync();
                         serialPort1.Write(getSettings, 0, 8);
                         Console.WriteLine("Serial Write: {0} at 512", BitConverter.ToString(getSettings));
@@ -796,17 +794,17 @@ namespace PLC_Programmer
                         // retried.
                         if (readSize == 117)
                         {
-                            byte[] thirtyBuffer = new byte[readSize];
+                            byte[] configBuffer = new byte[readSize];
                             try
                             {
                                 Console.WriteLine("Received Config");
-                                serialPort1.Read(thirtyBuffer, 0, readSize);
+                                serialPort1.Read(configBuffer, 0, readSize);
                             }
                             catch (TimeoutException)
                             {
                                 serialPort1.DiscardInBuffer();
                             }
-                            await ParseGetConfigAsync(thirtyBuffer, unit);
+                            await ParseGetConfigAsync(configBuffer, unit);
                         }
                         else
                         {
@@ -845,8 +843,8 @@ namespace PLC_Programmer
                     {
                         string snString = "";
                         // 0x84 is 3 + 0 + 129 + 0, the sum of the bytes before the unit.
-                        byte otherChecksum = Convert.ToByte(unit + 0x84);
-                        byte[] getSN = { 2, 3, 0, 129, 0, unit, otherChecksum, 3 };
+                        byte checksum = Convert.ToByte(unit + 0x84);
+                        byte[] getSN = { 2, 3, 0, 129, 0, unit, checksum, 3 };
                         await ClearBuffersAsync();
                         serialPort1.Write(getSN, 0, 8);
                         Console.WriteLine("Serial Write: {0} at 835", BitConverter.ToString(getSN));
@@ -880,8 +878,8 @@ namespace PLC_Programmer
                     await Task.Run(async () =>
                     {
                         // 0x76 is 3 + 0 + 115 + 0, the sum of the bytes before the unit.
-                        byte normalChecksum = Convert.ToByte(unit + 0x76);
-                        byte[] getVer = { 2, 3, 0, 115, 0, unit, normalChecksum, 3 };
+                        byte checksum = Convert.ToByte(unit + 0x76);
+                        byte[] getVer = { 2, 3, 0, 115, 0, unit, checksum, 3 };
                         await ClearBuffersAsync();
                         serialPort1.Write(getVer, 0, 8);
                         await Task.Delay(100);
@@ -910,8 +908,8 @@ namespace PLC_Programmer
                 await Task.Run(async () =>
                 {
                     // 0xA6 is 3 + 0 + 131 + 32, the sum of the bytes before the unit.
-                    byte rightChecksum = Convert.ToByte(0xA6 + unit);
-                    byte[] getData = { 2, 3, 0, 131, 32, unit, rightChecksum, 3 };
+                    byte checksum = Convert.ToByte(0xA6 + unit);
+                    byte[] getData = { 2, 3, 0, 131, 32, unit, checksum, 3 };
                     await ClearBuffersAsync();
                     serialPort1.Write(getData, 0, 8);
                     await Task.Delay(100);
@@ -1170,23 +1168,20 @@ namespace PLC_Programmer
                 // pressure is at +4, time at +5 and RF at +7. Slot 1's record starts at byte 16,
                 // so its pressure is byte 20.
                 int j = i * 10 + 6;
-                string CurrentPress = Convert.ToString(config[j + 4]);
-                string RFInt = Convert.ToString(config[j + 7]);
-                string Time = Convert.ToString(config[j + 5]);
-                string SNcalc = "";
+                string slot = "";
                 if (i < 10)
                 {
-                    SNcalc = "0" + i.ToString();
+                    slot = "0" + i.ToString();
                 }
                 else
                 {
-                    SNcalc = i.ToString();
+                    slot = i.ToString();
                 }
-                Sensor temp = SensorLookup("60" + SNcalc);
-                temp.InfoBox = GetTextBox("60" + SNcalc);
-                temp.CurrentPressure = Convert.ToInt32(CurrentPress);
-                temp.RF = Convert.ToInt32(RFInt);
-                temp.Time = Convert.ToInt32(Time);
+                Sensor temp = SensorLookup("60" + slot);
+                temp.InfoBox = GetTextBox("60" + slot);
+                temp.CurrentPressure = config[j + 4];
+                temp.RF = config[j + 7];
+                temp.Time = config[j + 5];
                 UpdateSensorAsync(temp);
             }
 
