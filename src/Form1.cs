@@ -557,8 +557,7 @@ namespace PLC_Programmer
                 this.Invoke(new Action(async () => await MakeSensorAsync(slot, pos, sn, _ref)));
                 return;
             }
-            // checkFailure stays true only when every check passes.
-            bool checkFailure = true;
+            bool checksPassed = true;
             int refPressureBase = 10;
             // Empty fields take the unused-slot defaults, which is how DeleteSensorBtn_Click
             // clears a slot.
@@ -580,22 +579,22 @@ namespace PLC_Programmer
             if (Convert.ToInt32(pos, 16) < 0 || Convert.ToInt32(pos, 16) > 0xFF)
             {
                 System.Windows.MessageBox.Show("Please Enter Pos 0-FF\n" + pos);
-                checkFailure = false;
+                checksPassed = false;
             }
             // UpdateUnitAsync slices the serial into three two-character pairs, so it needs at
             // least six characters.
             if (sn.Length < 6)
             {
                 System.Windows.MessageBox.Show("SN is too short, Need 6" + sn);
-                checkFailure = false;
+                checksPassed = false;
             }
             if (Convert.ToInt32(_ref) < 0 || Convert.ToInt32(_ref) > 0xFF)
             {
                 System.Windows.MessageBox.Show("Please Enter Reference Pressure 0-255\n" + _ref);
-                checkFailure = false;
+                checksPassed = false;
             }
 
-            if (checkFailure)
+            if (checksPassed)
             {
                 // slot must already be two digits so the key matches, for example "6003".
                 Sensor temp = SensorLookup("60" + slot);
